@@ -1,0 +1,16 @@
+/*
+ * Hides its own GameObject as soon as the behaviour starts.
+ */
+using UnityEngine;
+
+public class MoreGamesForCrossPromo : MonoBehaviour
+{
+	private void Start()
+	{
+		base.gameObject.SetActive(false);
+	}
+
+	private void Update()
+	{
+	}
+}
