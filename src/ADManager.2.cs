@@ -9,7 +9,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class ADManager : MonoBehaviour
+public partial class ADManager : MonoBehaviour
 {
 	//Unity安卓反射类,调用java层方法类
 	[HideInInspector]
