@@ -183,7 +183,7 @@ public class BrushDrag : MonoBehaviour
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             iTween.Resume(gameObject);
         }
-        if (gameObject.transform.name == "Tirmmer")
+        if (gameObject.transform.name == "Trimmer")
         {
             GameObject.Find("TrimerSound").GetComponent<AudioSource>().Stop();
             GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
@@ -201,7 +201,7 @@ public class BrushDrag : MonoBehaviour
             gameObject.transform.localRotation = Quaternion.Euler(0, 0, 0);
             iTween.Resume(gameObject);
         }
-        if (gameObject.transform.name == "Tirmmer2")
+        if (gameObject.transform.name == "Trimmer2")
         {
             gameObject.transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("TrimerSound").GetComponent<AudioSource>().Stop();
