@@ -26,6 +26,7 @@ public abstract class Play : IDisposable
 
     public void Dispose()
     {
+        Environment.SetEnvironmentVariable("GGTYPE", null);
         Console.SetOut(console);
     }
 
