@@ -69,9 +69,7 @@ public class DressUpTests : Play
         Assert.True(scene.HatsBar.activeSelf);
         scene.gameObject.SendMessage("NextScroll");
         Assert.True(scene.GlassBar.activeSelf);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("SelectionScene", Scene);
+        Assert.Equal("SelectionScene", Next(scene));
     }
 
     [Fact]

@@ -4,11 +4,6 @@ using Xunit;
 
 public class DyeShavingTests : Play
 {
-    static Collider2D[] Pieces(int count, string tag)
-    {
-        return Enumerable.Range(1, count).Select(i => Sprite(tag + "Piece" + i, 1, tag).GetComponent<BoxCollider2D>()).ToArray();
-    }
-
     [Fact]
     public void SelectionLoadsTheWashingSceneOfEachLevel()
     {
@@ -62,16 +57,14 @@ public class DyeShavingTests : Play
         Run(1.5f);
         Assert.False(scene.StrightMask.activeSelf);
         GameObject shower = GameObject.Find("Shower2");
-        Drag(shower, Collider("DyeShowerCollider"), Enumerable.Repeat(Enumerable.Range(1, 6).Select(i => Collider("Drop" + i)), 6).SelectMany(p => p).ToArray());
+        Drag(shower, Collider("DyeShowerCollider"), Rounds(6, "Drop1", "Drop2", "Drop3", "Drop4", "Drop5", "Drop6"));
         Run(1.5f);
         Assert.Null(shower.GetComponent<BrushDrag>());
-        Drag(GameObject.Find("Dryer"), Collider("DryerCollider"), Enumerable.Repeat(new[] { Collider("RightSideBlow"), Collider("LeftSideBlow") }, 6).SelectMany(p => p).ToArray());
+        Drag(GameObject.Find("Dryer"), Collider("DryerCollider"), Rounds(6, "RightSideBlow", "LeftSideBlow"));
         Run(2.5f);
         Assert.Equal("StraightHair/3", scene.StraightHair.GetComponent<SpriteRenderer>().sprite.name);
         Assert.InRange(Coins, 20, 29);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("ShavingScene", Scene);
+        Assert.Equal("ShavingScene", Next(scene));
     }
 
     [Fact]
@@ -102,8 +95,6 @@ public class DyeShavingTests : Play
         Assert.Equal(1f, Alpha("Smile"));
         Assert.False(GameObject.Find("HairParticle2").GetComponent<ParticleSystem>().isPlaying);
         Assert.InRange(Coins, 20, 29);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("DressUpMen", Scene);
+        Assert.Equal("DressUpMen", Next(scene));
     }
 }

@@ -4,11 +4,6 @@ using Xunit;
 
 public class HairCuttingTests : Play
 {
-    static Collider2D[] Pieces(int count, string tag)
-    {
-        return Enumerable.Range(1, count).Select(i => Sprite(tag + "Piece" + i, 1, tag).GetComponent<BoxCollider2D>()).ToArray();
-    }
-
     [Fact]
     public void GirlCutAndBlowDryEndWithTheBlownHairAndCoins()
     {
@@ -36,13 +31,11 @@ public class HairCuttingTests : Play
         Assert.Null(scissor.GetComponent<BrushDrag>());
         Assert.NotNull(dryer.GetComponent<BrushDrag>());
         Run(0.1f);
-        Drag(dryer, Collider("DryerCollider"), Enumerable.Repeat(new[] { Collider("RightSideBlow"), Collider("LeftSideBlow") }, 6).SelectMany(p => p).ToArray());
+        Drag(dryer, Collider("DryerCollider"), Rounds(6, "RightSideBlow", "LeftSideBlow"));
         Run(2.5f);
         Assert.Equal("colorbowl/BlowerG", scene.CuttedHair.GetComponent<SpriteRenderer>().sprite.name);
         Assert.InRange(Coins, 20, 29);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("DressUpGirl1", Scene);
+        Assert.Equal("DressUpGirl1", Next(scene));
     }
 
     HairCutting BuildMen()
@@ -77,9 +70,7 @@ public class HairCuttingTests : Play
         Assert.False(scene.CurlHair.activeSelf || scene.GrowHair.activeSelf || scene.TrimHair.activeSelf || scene.StrightMask.activeSelf);
         Assert.Null(scene.Objects[0].GetComponent<BrushDrag>());
         Assert.InRange(Coins, 20, 29);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("DyeScene", Scene);
+        Assert.Equal("DyeScene", Next(scene));
     }
 
     [Fact]

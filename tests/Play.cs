@@ -82,6 +82,20 @@ public abstract class Play : IDisposable
 
     protected static Collider2D Collider(string name) => GameObject.Find(name).GetComponent<BoxCollider2D>();
 
+    /// <summary>The named colliders, touched in turn, the whole round as many times as given.</summary>
+    protected static Collider2D[] Rounds(int rounds, params string[] names) => Enumerable.Repeat(names.Select(Collider).ToArray(), rounds).SelectMany(c => c).ToArray();
+
+    /// <summary>Count pieces of a mask: opaque sprites with the tag, a collider and a SpriteMask.</summary>
+    protected static Collider2D[] Pieces(int count, string tag) => Enumerable.Range(1, count).Select(i => Sprite(tag + "Piece" + i, 1, tag).GetComponent<BoxCollider2D>()).ToArray();
+
+    /// <summary>Clicks the scene's Next button and answers the scene that loads.</summary>
+    protected static string Next(MonoBehaviour scene)
+    {
+        scene.gameObject.SendMessage("NextCall");
+        Engine.Frame(Game.Step);
+        return Scene;
+    }
+
     protected static string Scene => SceneManager.GetActiveScene().name;
 
     protected static void LoadScene(string name)

@@ -1,12 +1,12 @@
+using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class WashingTests : Play
 {
     // Builds a washing scene's named objects; the tools are Object[0..3] of the scene script.
-    static GameObject[] Build(int bubbles, System.Type showerCollider)
+    static GameObject[] Build(int bubbles, Type showerCollider)
     {
         for (int i = 1; i <= bubbles; i++)
         {
@@ -32,61 +32,46 @@ public class WashingTests : Play
         return tools;
     }
 
-    void Wash(GameObject[] tools, int bubbles)
+    // Plays a washing scene's four steps; each piece takes six touches at 0.2 alpha a touch, as a
+    // float sum of five steps stops just short.
+    string Wash<T>(string sceneName, int bubbles, Type showerCollider) where T : MonoBehaviour
     {
+        LoadScene(sceneName);
+        GameObject[] tools = Build(bubbles, showerCollider);
+        T scene = Obj("Scene").AddComponent<T>();
+        typeof(T).GetField("Object").SetValue(scene, tools);
+        typeof(T).GetField("SoundsArray").SetValue(scene, Sounds(5));
+        typeof(T).GetField("taskArray").SetValue(scene, Sounds(6));
+        typeof(T).GetField("CoinsAre").SetValue(scene, Text("CoinsAre"));
+        string[] drops = Enumerable.Range(1, 6).Select(i => "Drop" + i).ToArray();
         Run(0.1f);
         Assert.Equal("ThinkShampo", State("ThinkingCutting"));
-        Rub(tools[0], "ShampoCollider", Enumerable.Range(1, bubbles).Select(i => "Buble" + i));
+        Drag(tools[0], Collider("ShampoCollider"), Rounds(6, Enumerable.Range(1, bubbles).Select(i => "Buble" + i).ToArray()));
         Run(1.5f);
         Assert.Equal("ThinkShower", State("ThinkingCutting"));
-        Rub(tools[1], "ShowerCollider", Enumerable.Range(1, 6).Select(i => "Drop" + i));
+        Drag(tools[1], Collider("ShowerCollider"), Rounds(6, drops));
         Run(1.5f);
         Assert.Equal("ThinkTowel", State("ThinkingCutting"));
-        Rub(tools[2], "TowelCollider", Enumerable.Range(1, 6).Select(i => "Drop" + i));
+        Drag(tools[2], Collider("TowelCollider"), Rounds(6, drops));
         Run(2);
         Assert.Equal("ThinkComb", State("ThinkingCutting"));
         Assert.Equal(0, Count("showInsert()"));
-        Rub(tools[3], "CombCollider", new[] { "Hair1" });
+        Drag(tools[3], Collider("CombCollider"), Rounds(6, "Hair1"));
         Run(2.5f);
         Assert.Equal(1, Count("UnityMainActivity.showInsert()"));
         Assert.InRange(Coins, 20, 29);
-    }
-
-    // Each piece takes six touches at 0.2 alpha a touch, as a float sum of five steps stops just short.
-    static void Rub(GameObject tool, string collider, System.Collections.Generic.IEnumerable<string> pieces)
-    {
-        Drag(tool, Collider(collider), Enumerable.Repeat(pieces.Select(Collider).ToArray(), 6).SelectMany(p => p).ToArray());
+        return Next(scene);
     }
 
     [Fact]
     public void MenWashFinishesEveryStepAndLeadsToTheHaircut()
     {
-        LoadScene("WashingScene");
-        GameObject[] tools = Build(8, typeof(ShowerCollider));
-        WashingScene scene = Obj("Scene").AddComponent<WashingScene>();
-        scene.Object = tools;
-        scene.SoundsArray = Sounds(5);
-        scene.taskArray = Sounds(6);
-        scene.CoinsAre = Text("CoinsAre");
-        Wash(tools, 8);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("HairCutting", Scene);
+        Assert.Equal("HairCutting", Wash<WashingScene>("WashingScene", 8, typeof(ShowerCollider)));
     }
 
     [Fact]
     public void GirlWashFinishesEveryStepAndLeadsToHerHaircut()
     {
-        LoadScene("WashingSceneGirl1");
-        GameObject[] tools = Build(13, typeof(ShowerGirlCollider));
-        WashingGirl1 scene = Obj("Scene").AddComponent<WashingGirl1>();
-        scene.Object = tools;
-        scene.SoundsArray = Sounds(5);
-        scene.taskArray = Sounds(6);
-        scene.CoinsAre = Text("CoinsAre");
-        Wash(tools, 13);
-        scene.gameObject.SendMessage("NextCall");
-        Engine.Frame(Game.Step);
-        Assert.Equal("HairCuttingGirl1", Scene);
+        Assert.Equal("HairCuttingGirl1", Wash<WashingGirl1>("WashingSceneGirl1", 13, typeof(ShowerGirlCollider)));
     }
 }

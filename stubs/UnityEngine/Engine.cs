@@ -26,7 +26,6 @@ namespace UnityEngine
             time += deltaTime;
             Time.deltaTime = deltaTime;
             Time.unscaledDeltaTime = deltaTime;
-            keysUp.Clear();
             keysUp.UnionWith(keysPending);
             keysPending.Clear();
             foreach (MonoBehaviour behaviour in Behaviours())
