@@ -50,7 +50,7 @@ public class NumericType : IEquatable<NumericType>
 		}
 		if (!(obj is NumericType))
 		{
-			return GetValue() == obj;
+			return GetValue().Equals(obj);
 		}
 		return Equals((NumericType)obj);
 	}

@@ -50,6 +50,8 @@ public class StartTests : Play
         Assert.True(new NumericType(2.5) < new NumericType(4.0));
         Assert.True(new NumericType((byte)7) >= new NumericType((byte)7));
         Assert.True(new NumericType(5L) != new NumericType(6L));
+        Assert.True(new NumericType(42).Equals(42));
+        Assert.False(new NumericType(42).Equals(43));
         Assert.Throws<InvalidCastException>(() => new NumericType(1) < new NumericType(1L));
         Assert.Throws<NumericTypeExpectedException>(() => new NumericType("3"));
     }
