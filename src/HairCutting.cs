@@ -1,8 +1,9 @@
 /*
- * Runs the men's haircut scene: StraightCollider and GrowCollider count the pieces the straightener
- * and the grower pass over, and once a style's whole mask is done Update sets that style's
- * GameManager flag (read by the dye, shaving and dress-up scenes) and ends the stage with a coin
- * reward. check and check2 keep each ending to one run.
+ * Runs the men's haircut scene: StraightCollider, CurlCollider, GrowCollider and the trimmer's
+ * ShavingCollider ("TrimCollider") count the pieces the straightener, the roller, the grower and the
+ * trimmer pass over, and once a style's whole mask is done Update sets that style's GameManager flag
+ * (read by the dye, shaving and dress-up scenes) and ends the stage with a coin reward. check,
+ * check2, check3 and check4 keep each ending to one run.
  */
 using DG.Tweening;
 using UnityEngine;
@@ -37,6 +38,10 @@ public class HairCutting : MonoBehaviour
 	private bool check;
 
 	private bool check2;
+
+	private bool check3;
+
+	private bool check4;
 
 	private int numbers;
 
@@ -93,7 +98,7 @@ public class HairCutting : MonoBehaviour
 	private void Update()
 	{
 		CoinsAre.text = $"{PlayerPrefs.GetInt("TotalCoins"):00}";
-		// 46 and 42 are the piece counts of the straight and grow masks, as DyeScene counts them.
+		// 46 and 42 are the piece counts of the straight and curl masks and of the grow and trim masks, as DyeScene counts them.
 		if (GameManager.Instance.StraightCounter >= 46 && !check)
 		{
 			GameManager.Instance.Straight = true;
@@ -113,6 +118,27 @@ public class HairCutting : MonoBehaviour
 			Debug.Log("Grow Done");
 			NextBack();
 			check2 = true;
+		}
+		if (GameManager.Instance.CurlyCounter >= 46 && !check3)
+		{
+			GameManager.Instance.Curly = true;
+			CurlMask.SetActive(value: false);
+			Object.Destroy(Objects[1].GetComponent<BrushDrag>());
+			Debug.Log("Curly Done");
+			NextBack();
+			check3 = true;
+		}
+		if (GameManager.Instance.TrimCounter >= 42 && !check4)
+		{
+			GameManager.Instance.Trim = true;
+			TrimMask.SetActive(value: false);
+			GameObject.Find("HairParticle2").GetComponent<ParticleSystem>().Stop();
+			// The trimmer loses its BrushDrag while held, so its release never stops the sound.
+			GameObject.Find("TrimerSound").GetComponent<AudioSource>().Stop();
+			Object.Destroy(Objects[3].GetComponent<BrushDrag>());
+			Debug.Log("Trim Done");
+			NextBack();
+			check4 = true;
 		}
 	}
 }

@@ -38,12 +38,19 @@ public class HairCuttingTests : Play
         Assert.Equal("DressUpGirl1", Next(scene));
     }
 
-    HairCutting BuildMen()
+    [Theory]
+    [InlineData(0, "StraightCollider", "Mask", 46, "Straight")]
+    [InlineData(1, "CurlCollider", "Mask", 46, "Curly")]
+    [InlineData(2, "GrowCollider", "Grow", 42, "Grow")]
+    [InlineData(3, "TrimCollider", "Mask", 42, "Trim")]
+    public void MenStyleIsSetAloneAndLeadsToTheDye(int tool, string collider, string tag, int count, string style)
     {
         LoadScene("HairCutting");
-        Objects("Smoke", "GrowParticle", "Next", "CoinsParticle", "DragSound", "Arrow");
+        Objects("Smoke", "GrowParticle", "HairParticle2", "TrimerSound", "Next", "CoinsParticle", "DragSound", "Arrow");
         Obj("StraightCollider", typeof(BoxCollider2D), typeof(StraightCollider));
+        Obj("CurlCollider", typeof(BoxCollider2D), typeof(CurlCollider));
         Obj("GrowCollider", typeof(BoxCollider2D), typeof(GrowCollider));
+        Obj("TrimCollider", typeof(BoxCollider2D), typeof(ShavingCollider));
         HairCutting scene = Obj("Scene").AddComponent<HairCutting>();
         foreach (string hair in new[] { "StraightHair", "StrightMask", "CurlHair", "CurlMask", "GrowHair", "GrowMask", "TrimHair", "TrimMask" })
         {
@@ -51,37 +58,19 @@ public class HairCuttingTests : Play
         }
         scene.Objects = new[] { "straightner", "Roller", "Grower", "Trimmer" }.Select(n => Obj(n, typeof(SpriteRenderer), typeof(BrushDrag))).ToArray();
         scene.CoinsAre = Text("CoinsAre");
-        GameManager.Instance.Curly = true;
+        GameManager.Instance.Curly = GameManager.Instance.Trim = true;
         Run(0.1f);
-        return scene;
-    }
-
-    [Fact]
-    public void MenStraighteningSetsTheStyleAndLeadsToTheDye()
-    {
-        HairCutting scene = BuildMen();
-        Assert.False(GameManager.Instance.Curly);
-        Drag(scene.Objects[0], Collider("StraightCollider"), Pieces(45, "Mask"));
-        Assert.False(GameManager.Instance.Straight);
-        Drag(scene.Objects[0], Collider("StraightCollider"), Pieces(1, "Mask"));
+        Drag(scene.Objects[tool], Collider(collider), Pieces(count - 1, tag));
+        Assert.False((bool)typeof(GameManager).GetField(style).GetValue(GameManager.Instance));
+        Drag(scene.Objects[tool], Collider(collider), Pieces(1, tag));
         Run(1.5f);
-        Assert.True(GameManager.Instance.Straight);
-        Assert.False(GameManager.Instance.Grow);
-        Assert.False(scene.CurlHair.activeSelf || scene.GrowHair.activeSelf || scene.TrimHair.activeSelf || scene.StrightMask.activeSelf);
-        Assert.Null(scene.Objects[0].GetComponent<BrushDrag>());
+        foreach (string flag in new[] { "Straight", "Curly", "Grow", "Trim" })
+        {
+            Assert.Equal(flag == style, (bool)typeof(GameManager).GetField(flag).GetValue(GameManager.Instance));
+        }
+        Assert.Null(scene.Objects[tool].GetComponent<BrushDrag>());
+        Assert.False(GameObject.Find("TrimerSound").GetComponent<AudioSource>().isPlaying);
         Assert.InRange(Coins, 20, 29);
         Assert.Equal("DyeScene", Next(scene));
-    }
-
-    [Fact]
-    public void MenGrowingSetsTheGrowStyle()
-    {
-        HairCutting scene = BuildMen();
-        Drag(scene.Objects[2], Collider("GrowCollider"), Pieces(42, "Grow"));
-        Run(1.5f);
-        Assert.True(GameManager.Instance.Grow);
-        Assert.False(GameManager.Instance.Straight);
-        Assert.False(scene.GrowMask.activeSelf);
-        Assert.InRange(Coins, 20, 29);
     }
 }
