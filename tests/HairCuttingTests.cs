@@ -62,6 +62,8 @@ public class HairCuttingTests : Play
         Run(0.1f);
         Drag(scene.Objects[tool], Collider(collider), Pieces(count - 1, tag));
         Assert.False((bool)typeof(GameManager).GetField(style).GetValue(GameManager.Instance));
+        Assert.False(GameObject.Find("TrimerSound").GetComponent<AudioSource>().isPlaying);
+        Assert.Equal(0f, Alpha("Arrow"));
         Drag(scene.Objects[tool], Collider(collider), Pieces(1, tag));
         Run(1.5f);
         foreach (string flag in new[] { "Straight", "Curly", "Grow", "Trim" })
