@@ -1,7 +1,7 @@
 /*
  * Wraps a boxed number so it can be compared with the usual operators whatever its numeric type.
  * Only > and < look at the values. The ==, !=, <= and >= operators are built from those two, and
- * Equals routes through ==.
+ * Equals routes through ==; a null wrapper or a NaN value equals nothing.
  */
 using System;
 using Exceptions;
@@ -12,7 +12,7 @@ public class NumericType : IEquatable<NumericType>
 	private object value;
 
 	/// <summary>
-	/// Set by the constructor and not changed by SetValue; the comparison operators switch on it.
+	/// The type of the value, set by the constructor and SetValue; the comparison operators switch on it.
 	/// </summary>
 	private Type type;
 
@@ -35,6 +35,7 @@ public class NumericType : IEquatable<NumericType>
 	public void SetValue(object newValue)
 	{
 		value = newValue;
+		type = newValue.GetType();
 	}
 
 	public bool Equals(NumericType other)
@@ -139,6 +140,10 @@ public class NumericType : IEquatable<NumericType>
 	{
 		// Values are equal when neither is greater nor less. For 3 and 3, both 3 > 3 and 3 < 3 are
 		// false, so the result is true.
+		if ((object)left == null || (object)right == null || IsNaN(left) || IsNaN(right))
+		{
+			return (object)left == null && (object)right == null;
+		}
 		if (!(left > right))
 		{
 			return !(left < right);
@@ -150,11 +155,20 @@ public class NumericType : IEquatable<NumericType>
 	{
 		// Values are unequal when either ordering holds. For 2 and 5 the > test fails and 2 < 5 is
 		// true.
+		if ((object)left == null || (object)right == null || IsNaN(left) || IsNaN(right))
+		{
+			return (object)left != null || (object)right != null;
+		}
 		if (!(left > right))
 		{
 			return left < right;
 		}
 		return true;
+	}
+
+	private static bool IsNaN(NumericType n)
+	{
+		return (n.value is double && double.IsNaN((double)n.value)) || (n.value is float && float.IsNaN((float)n.value));
 	}
 
 	public static bool operator <=(NumericType left, NumericType right)

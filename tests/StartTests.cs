@@ -52,6 +52,9 @@ public class StartTests : Play
         Assert.True(new NumericType(5L) != new NumericType(6L));
         Assert.True(new NumericType(42).Equals(42));
         Assert.False(new NumericType(42).Equals(43));
+        Assert.False(new NumericType(42).Equals((NumericType)null));
+        Assert.False(new NumericType(42) == null);
+        Assert.True(null != new NumericType(42));
         Assert.Throws<InvalidCastException>(() => new NumericType(1) < new NumericType(1L));
         Assert.Throws<NumericTypeExpectedException>(() => new NumericType("3"));
     }
