@@ -2,8 +2,8 @@
  * Persistent singleton that forwards ad requests to static Java methods through AndroidJavaClass,
  * while its public onVideo methods relay results to stored callbacks. ggtype, read from the
  * activity in Start, gates everything: 0 turns all ads off, and it is forced to 3 outside CN.
- * Update runs three clocks on unscaled time: a 60 s banner refresh, a 60 s automatic interstitial
- * outside CN, and a cooldown during which showInsert ignores calls. A pay_noad preference of 1
+ * Update runs three clocks on unscaled time: a 60 s banner refresh, an automatic interstitial every
+ * hasInsert_Seconds_time seconds outside CN, and a cooldown during which showInsert ignores calls. A pay_noad preference of 1
  * also suppresses ads and grants video rewards at once.
  */
 using System.Collections.Generic;
@@ -31,7 +31,8 @@ public partial class ADManager : MonoBehaviour
 	/// </summary>
 	float bannertimejg = 60;//banner广告间隔
 	/// <summary>
-	/// Automatic interstitial interval in seconds outside CN, counted by insertcount.
+	/// Automatic interstitial interval in seconds outside CN, counted by insertcount; Start sets it
+	/// from hasInsert_Seconds_time.
 	/// </summary>
 	float inserttime = 60;//插屏间隔
 	[HideInInspector]
@@ -77,7 +78,7 @@ public partial class ADManager : MonoBehaviour
 	void Awake()
 	{
 		print("===awake==");
-		// The first instance becomes _instance; later ones destroy their GameObject.
+		// The first instance becomes _instance; later ones destroy their GameObject and stop here.
 		if (_instance == null)
 		{
 			_instance = this;
@@ -85,6 +86,7 @@ public partial class ADManager : MonoBehaviour
 		else
 		{
 			Destroy(this.gameObject);
+			return;
 		}
 		DontDestroyOnLoad(this.gameObject);
 		// isGuoNei is set here, before Start, because getGGType reads it.
@@ -114,6 +116,7 @@ public partial class ADManager : MonoBehaviour
 		{
 			insertTimeLimit = 1;
 		}
+		inserttime = hasInsert_Seconds_time;
 		logoimg = transform.Find("Canvas").Find("Image").gameObject;
 		insertobj = transform.Find("Canvas").Find("ADTest").Find("InsertTest").gameObject;
 		banerobj = transform.Find("Canvas").Find("ADTest").Find("bannerTest").gameObject;
@@ -183,8 +186,8 @@ public partial class ADManager : MonoBehaviour
 			times[key] = times[key] - Time.unscaledDeltaTime;
 			if (times[keys[i]] <= 0)
 			{
-				keys[i].Invoke();
 				times.Remove(keys[i]);
+				keys[i].Invoke();
 			}
 		}
 	}
@@ -252,8 +255,9 @@ public partial class ADManager : MonoBehaviour
 	/// <param name="index"> 调用广告的位置索引 </param>
 	public void showVideo(ADCallback adc, int index)
 	{
-		// Clears any Action callback, so onVideoComplete reports through adc instead.
+		// Clears any Action callbacks, so the results report through adc instead.
 		action = null;
+		falsecb = null;
 		print("==showVideo==");
 		ADIndex = index;
 		adcallback = adc;
@@ -288,7 +292,8 @@ public partial class ADManager : MonoBehaviour
 	public void showVideo(System.Action action1, System.Action falsecb = null)
     {
        
-        // Takes precedence over any stored ADCallback in onVideoComplete.
+        // Clears any ADCallback, so the results report through these actions instead.
+        adcallback = null;
         action = action1;
 		this.falsecb = falsecb;
 		if (ggtype == 0)

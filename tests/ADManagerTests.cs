@@ -107,15 +107,15 @@ public class ADManagerTests : Play
     }
 
     [Fact]
-    public void OutsideChinaTheStrategyIsThreeAndAnInterstitialComesEveryMinute()
+    public void OutsideChinaTheStrategyIsThreeAndAnInterstitialComesAtTheSetInterval()
     {
         ads.isGuoNei = false;
         Boot("0");
         Assert.Equal(3, ads.ggtype);
         Assert.False(ads.transform.Find("Canvas").Find("Image").gameObject.activeSelf);
-        Run(60.1f);
+        Run(30.1f);
         Assert.Equal(1, Count(Insert));
-        Run(60);
+        Run(30);
         Assert.Equal(2, Count(Insert));
     }
 
@@ -129,6 +129,11 @@ public class ADManagerTests : Play
         Assert.Equal(0, fired);
         Run(1);
         Assert.Equal(1, fired);
+        Action again = null;
+        again = () => { fired++; ads.setTimeOut(again, 0.5f); };
+        ads.setTimeOut(again, 0.5f);
+        Run(1.1f);
+        Assert.Equal(3, fired);
         ads.reigstExitCb(() => exits++);
         ads.gameObject.SendMessage("unityExitGame");
         Assert.Equal(1, exits);
