@@ -3,8 +3,8 @@
  * while its public onVideo methods relay results to stored callbacks. ggtype, read from the
  * activity in Start, gates everything: 0 turns all ads off, and it is forced to 3 outside CN.
  * Update runs three clocks on unscaled time: a 60 s banner refresh, an automatic interstitial every
- * hasInsert_Seconds_time seconds outside CN, and a cooldown during which showInsert ignores calls. A pay_noad preference of 1
- * also suppresses ads and grants video rewards at once.
+ * hasInsert_Seconds_time seconds outside CN, and a cooldown during which showInsert ignores calls.
+ * A pay_noad preference of 1 also suppresses ads and grants video rewards at once.
  */
 using System.Collections.Generic;
 using UnityEngine;
