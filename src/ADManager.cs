@@ -122,7 +122,6 @@ public partial class ADManager : MonoBehaviour
 		banerobj = transform.Find("Canvas").Find("ADTest").Find("bannerTest").gameObject;
 		videoobj = transform.Find("Canvas").Find("ADTest").Find("videoTest").gameObject;
 		entergameCenter = transform.Find("Canvas").Find("ADTest").Find("gameCenterDialog").gameObject;
-		var height = Screen.height;
 		var bannerheight = banerobj.GetComponent<RectTransform>().rect.height;
 		// Sets the banner test panel's y to half its rect height, which puts a centre-pivoted
 		// panel flush with the screen bottom.
@@ -182,7 +181,6 @@ public partial class ADManager : MonoBehaviour
 		for (int i = 0; i < keys.Count; i++)
 		{
 			System.Action key = keys[i];
-			float value = times[keys[i]];
 			times[key] = times[key] - Time.unscaledDeltaTime;
 			if (times[keys[i]] <= 0)
 			{

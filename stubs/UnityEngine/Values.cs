@@ -101,12 +101,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; internal set; }
     }
 
-    public static class Screen
-    {
-        public static int width { get; set; } = 720;
-        public static int height { get; set; } = 1280;
-    }
-
     public enum KeyCode
     {
         None = 0,
