@@ -115,16 +115,16 @@ public class DressUpGirl : MonoBehaviour
     }
     public void SoundsPlay()
     {
-        int numbers = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + numbers);
-        taskArray[numbers].Play();
+        int num = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + num);
+        taskArray[num].Play();
         ADManager._instance.showInsert();
     }
     public void SoundsMegic()
     {
-        int numbers = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + numbers);
-        SoundsArray[numbers].Play();
+        int num = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + num);
+        SoundsArray[num].Play();
         ADManager._instance.showInsert();
     }
     void Home()

@@ -214,17 +214,17 @@ public class DressUpMen : MonoBehaviour
 
     public void SoundsPlay()
     {
-        int a = UnityEngine.Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + a);
-        taskArray[a].Play();
+        int num = UnityEngine.Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + num);
+        taskArray[num].Play();
         ADManager._instance.showInsert();
     }
 
     public void SoundsMegic()
     {
-        int a = UnityEngine.Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + a);
-        SoundsArray[a].Play();
+        int num = UnityEngine.Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + num);
+        SoundsArray[num].Play();
     }
 
     public void LockClick(int i)

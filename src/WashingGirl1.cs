@@ -32,15 +32,15 @@ public class WashingGirl1 : MonoBehaviour
 
     public void SoundsPlay()
     {
-        var array = Random.Range(0,6);
-        Debug.Log(" Sound Played is = "+array);
-        taskArray[array].Play();
+        var num = Random.Range(0,6);
+        Debug.Log(" Sound Played is = "+num);
+        taskArray[num].Play();
     }
     public void SoundsMegic()
     {
-        var array = Random.Range(0,5);
-        Debug.Log(" Sound Played is = "+array);
-        SoundsArray[array].Play();
+        var num = Random.Range(0,5);
+        Debug.Log(" Sound Played is = "+num);
+        SoundsArray[num].Play();
     }
 
     void ShampoBack()

@@ -47,16 +47,16 @@ public class WashingScene : MonoBehaviour
     {
         // Int Random.Range excludes the upper bound, so this picks 0 to 5 and taskArray needs at
         // least six entries.
-        int num2 = Random.Range(0, 6);
-        Debug.Log(" Sound Played is = " + num2);
-        taskArray[num2].Play();
+        int num = Random.Range(0, 6);
+        Debug.Log(" Sound Played is = " + num);
+        taskArray[num].Play();
     }
     public void SoundsMegic()
     {
         // Picks 0 to 4, so SoundsArray needs at least five entries.
-        int num2 = Random.Range(0, 5);
-        Debug.Log(" Sound Played is = " + num2);
-        SoundsArray[num2].Play();
+        int num = Random.Range(0, 5);
+        Debug.Log(" Sound Played is = " + num);
+        SoundsArray[num].Play();
     }
     #region Shampo
     void ShampoBack()
