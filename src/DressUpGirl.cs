@@ -18,7 +18,7 @@ public class DressUpGirl : MonoBehaviour
     
     //Locks-----------------------------------------------
     public Text CoinsText1,CoinsText2,CoinsText3;
-    int count1 = 0, count2 = 0, count3 = 0;
+    int selectedDressLock = 0, selectedHatLock = 0, selectedGlassLock = 0;
     public Button[] ShirtsLock,HatsLock,GlassLock;
 
     int numbers;
@@ -202,7 +202,7 @@ public class DressUpGirl : MonoBehaviour
     public void LockClick(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count1 = i;
+        selectedDressLock = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -235,7 +235,7 @@ public class DressUpGirl : MonoBehaviour
 
     public void BuyDress()
     {
-        if (count1 == 1)
+        if (selectedDressLock == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins")>=70&&PlayerPrefs.GetInt("frok4")==0)
             {
@@ -269,7 +269,7 @@ public class DressUpGirl : MonoBehaviour
             }
         }
        
-        if (count1 == 2)
+        if (selectedDressLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90 && PlayerPrefs.GetInt("frok5") == 0)
             {
@@ -301,7 +301,7 @@ public class DressUpGirl : MonoBehaviour
                 });
             }
         }
-        if (count1 == 3)
+        if (selectedDressLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("frok6") == 0)
             {
@@ -352,7 +352,7 @@ public class DressUpGirl : MonoBehaviour
     public void LockClickBands(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count2 = i;
+        selectedHatLock = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -385,7 +385,7 @@ public class DressUpGirl : MonoBehaviour
 
     public void BuyBands()
     {
-        if (count2 == 1)
+        if (selectedHatLock == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 70 && PlayerPrefs.GetInt("band4") == 0)
             {
@@ -418,7 +418,7 @@ public class DressUpGirl : MonoBehaviour
             }
         }
 
-        if (count2 == 2)
+        if (selectedHatLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90 && PlayerPrefs.GetInt("band5") == 0)
             {
@@ -450,7 +450,7 @@ public class DressUpGirl : MonoBehaviour
                 });
             }
         }
-        if (count2 == 3)
+        if (selectedHatLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("band6") == 0)
             {
@@ -487,7 +487,7 @@ public class DressUpGirl : MonoBehaviour
     public void LockClickNeclace(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count3 = i;
+        selectedGlassLock = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -521,7 +521,7 @@ public class DressUpGirl : MonoBehaviour
     public void BuyGlass()
     {
         print("Necles buying");
-        if (count3 == 1)
+        if (selectedGlassLock == 1)
         {
             print("Necles");
             if (PlayerPrefs.GetInt("TotalCoins") >= 70 && PlayerPrefs.GetInt("neclace4") == 0)
@@ -556,7 +556,7 @@ public class DressUpGirl : MonoBehaviour
             }
         }
 
-        if (count3 == 2)
+        if (selectedGlassLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 90 && PlayerPrefs.GetInt("neclace5") == 0)
             {
@@ -588,7 +588,7 @@ public class DressUpGirl : MonoBehaviour
                 });
             }
         }
-        if (count3 == 3)
+        if (selectedGlassLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") >= 110 && PlayerPrefs.GetInt("neclace6") == 0)
             {

@@ -24,9 +24,9 @@ public class DressUpMen : MonoBehaviour
     public Text CoinsText2;
     public Text CoinsText3;
     int count;
-    int count1;
-    int count2;
-    int count3;
+    int selectedDressLock;
+    int selectedHatLock;
+    int selectedGlassLock;
     public Button[] ShirtsLock;
     public Button[] HatsLock;
     public Button[] GlassLock;
@@ -230,7 +230,7 @@ public class DressUpMen : MonoBehaviour
     public void LockClick(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count1 = i;
+        selectedDressLock = i;
         if(i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -258,7 +258,7 @@ public class DressUpMen : MonoBehaviour
     }
     public void BuyDress()
     {
-        if (count1 == 1)
+        if (selectedDressLock == 1)
         {
             if(PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Dress5") == 0)
             {
@@ -289,7 +289,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count1 == 2)
+        if (selectedDressLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Dress6") == 0)
             {
@@ -320,7 +320,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count1 == 3)
+        if (selectedDressLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Dress7") == 0)
             {
@@ -362,7 +362,7 @@ public class DressUpMen : MonoBehaviour
     public void LockClickHat(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count2 = i;
+        selectedHatLock = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -397,7 +397,7 @@ public class DressUpMen : MonoBehaviour
     }
     public void BuyHat()
     {
-        if (count2 == 1)
+        if (selectedHatLock == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Hat4") == 0)
             {
@@ -428,7 +428,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count2 == 2)
+        if (selectedHatLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Hat5") == 0)
             {
@@ -459,7 +459,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count2 == 3)
+        if (selectedHatLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Hat6") == 0)
             {
@@ -489,7 +489,7 @@ public class DressUpMen : MonoBehaviour
                 });
             }
         }
-        if (count2 == 4)
+        if (selectedHatLock == 4)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 130 && PlayerPrefs.GetInt("Hat7") == 0)
             {
@@ -524,7 +524,7 @@ public class DressUpMen : MonoBehaviour
     public void LockClickGlass(int i)
     {
         GameManager.Instance.CoinText = 0;
-        count3 = i;
+        selectedGlassLock = i;
         if (i == 1)
         {
             GameManager.Instance.CoinText = 70;
@@ -554,7 +554,7 @@ public class DressUpMen : MonoBehaviour
     }
     public void BuyGlass()
     {
-        if (count3 == 1)
+        if (selectedGlassLock == 1)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 70 && PlayerPrefs.GetInt("Glass4") == 0)
             {
@@ -585,7 +585,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count3 == 2)
+        if (selectedGlassLock == 2)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 90 && PlayerPrefs.GetInt("Glass5") == 0)
             {
@@ -616,7 +616,7 @@ public class DressUpMen : MonoBehaviour
             }
         }
 
-        if (count3 == 3)
+        if (selectedGlassLock == 3)
         {
             if (PlayerPrefs.GetInt("TotalCoins") > 110 && PlayerPrefs.GetInt("Glass6") == 0)
             {
