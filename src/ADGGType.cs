@@ -24,9 +24,9 @@ public class ADGGType : MonoBehaviour
 	}
     private void OnEnable()
     {
-        Invoke("iv", 0.01f);
+        Invoke("HideIfAdsOff", 0.01f);
     }
-    private void iv()
+    private void HideIfAdsOff()
     {
         if (ADManager._instance.ggtype == 0)
         {

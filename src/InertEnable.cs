@@ -7,24 +7,24 @@ using UnityEngine;
 public class InertEnable : MonoBehaviour
 {
 	public bool isdelay = false;
-	static int intime = 0;
+	static int enableCount = 0;
 	private void OnEnable()
 	{
-		intime++;
+		enableCount++;
 		if (isdelay)
 		{
-			Invoke("iv", 0.01f);
+			Invoke("TryShowInsert", 0.01f);
 		}
 		else
 		{
-			iv();
+			TryShowInsert();
 		}
 	}
-	private void iv()
+	private void TryShowInsert()
 	{
 		
-		print(gameObject.name + "==onenable"+ intime);
-		if (intime > ADManager._instance.startAdtime)
+		print(gameObject.name + "==onenable"+ enableCount);
+		if (enableCount > ADManager._instance.startAdtime)
 		{
 			ADManager._instance.showInsert();
 		}

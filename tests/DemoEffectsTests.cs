@@ -20,7 +20,7 @@ public class DemoEffectsTests : Play
         Obj("Button").AddComponent<ad>().ads();
         Assert.Equal(1, Count(Insert));
         Run(61);
-        typeof(InertEnable).GetField("intime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
+        typeof(InertEnable).GetField("enableCount", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
         GameObject panel = Obj("Panel");
         panel.AddComponent<InertEnable>();
         for (int i = 1; i < 4; i++)
