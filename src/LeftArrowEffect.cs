@@ -8,7 +8,7 @@ public class LeftArrowEffect : MonoBehaviour
 {
 	private void Start()
 	{
-		iTween.MoveTo(base.gameObject, iTween.Hash("position", new Vector3(base.gameObject.transform.position.x + 0.2f, base.gameObject.transform.position.y, 0f), "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
+		iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(gameObject.transform.position.x + 0.2f, gameObject.transform.position.y, 0f), "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
 	}
 
 	private void Update()

@@ -7,7 +7,7 @@ public class MoreGamesForCrossPromo : MonoBehaviour
 {
 	private void Start()
 	{
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 
 	private void Update()

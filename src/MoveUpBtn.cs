@@ -7,7 +7,7 @@ public class MoveUpBtn : MonoBehaviour
 {
 	private void Start()
 	{
-		iTween.MoveTo(base.gameObject, iTween.Hash("y", base.gameObject.transform.position.y + 0.5f, "time", 0.5f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.pingPong));
+		iTween.MoveTo(gameObject, iTween.Hash("y", gameObject.transform.position.y + 0.5f, "time", 0.5f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.pingPong));
 	}
 
 	private void Update()

@@ -7,7 +7,7 @@ public class ScaleBtnEffect : MonoBehaviour
 {
 	private void Start()
 	{
-		iTween.ScaleTo(base.gameObject, iTween.Hash("x", base.gameObject.transform.localScale.x * 1.1f, "y", base.gameObject.transform.localScale.y * 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.pingPong));
+		iTween.ScaleTo(gameObject, iTween.Hash("x", gameObject.transform.localScale.x * 1.1f, "y", gameObject.transform.localScale.y * 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.pingPong));
 	}
 
 	private void Update()
